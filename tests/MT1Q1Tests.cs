@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -23,20 +22,11 @@ namespace Tests
         [Fact]
         public void SkipsNestedAndMissingElements()
         {
-            string top = Directory.CreateTempSubdirectory().FullName;
-            string work = Directory.CreateDirectory(Path.Combine(top, "bin", "Debug")).FullName;
-            File.WriteAllText(Path.Combine(top, "pkg1.2.xml"), "<package><name>P</name><deps><status>nested</status></deps></package>");
-            try
-            {
-                var (code, output) = Mono.Run("001_MT1Q1", work);
-                Assert.Equal(0, code);
-                var lines = output.Split('\n').Where(l => l.StartsWith("  ") && l.Contains(": ")).ToList();
-                Assert.Equal(new[] { "  name: P", "  deps: nested" }, lines);
-            }
-            finally
-            {
-                Directory.Delete(top, true);
-            }
+            var (code, output) = Mono.RunBelow("001_MT1Q1", "bin/Debug",
+                ("pkg1.2.xml", "<package><name>P</name><deps><status>nested</status></deps></package>"));
+            Assert.Equal(0, code);
+            var lines = output.Split('\n').Where(l => l.StartsWith("  ") && l.Contains(": ")).ToList();
+            Assert.Equal(new[] { "  name: P", "  deps: nested" }, lines);
         }
     }
 }

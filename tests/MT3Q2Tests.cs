@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -23,20 +22,11 @@ namespace Tests
         [Fact]
         public void ShowsOnlyItsElementsAndEveryAttributeInOrder()
         {
-            string top = Directory.CreateTempSubdirectory().FullName;
-            string work = Directory.CreateDirectory(Path.Combine(top, "bin", "Debug")).FullName;
-            File.WriteAllText(Path.Combine(top, "SampleMessage.xml"), "<message><other x=\"y\">o</other><text b=\"2\" a=\"1\">t</text></message>");
-            try
-            {
-                var (code, output) = Mono.Run("005_MT3Q2", work);
-                Assert.Equal(0, code);
-                var lines = output.Split('\n').Where(l => l.StartsWith("  ") && !l.Contains("<")).ToList();
-                Assert.Equal(new[] { "  text: t", "    b, 2", "    a, 1" }, lines);
-            }
-            finally
-            {
-                Directory.Delete(top, true);
-            }
+            var (code, output) = Mono.RunBelow("005_MT3Q2", "bin/Debug",
+                ("SampleMessage.xml", "<message><other x=\"y\">o</other><text b=\"2\" a=\"1\">t</text></message>"));
+            Assert.Equal(0, code);
+            var lines = output.Split('\n').Where(l => l.StartsWith("  ") && !l.Contains("<")).ToList();
+            Assert.Equal(new[] { "  text: t", "    b, 2", "    a, 1" }, lines);
         }
     }
 }

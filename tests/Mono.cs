@@ -25,5 +25,24 @@ namespace Tests
             process.WaitForExit();
             return (process.ExitCode, output.Replace("\r", ""));
         }
+
+        // Writes the files into a new temporary folder, runs the program from its sub-folder below, then removes it.
+        public static (int Code, string Output) RunBelow(string folder, string below, params (string Path, string Text)[] files)
+        {
+            string top = Directory.CreateTempSubdirectory().FullName;
+            try
+            {
+                foreach (var (path, text) in files)
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(top, path)));
+                    File.WriteAllText(Path.Combine(top, path), text);
+                }
+                return Run(folder, Directory.CreateDirectory(Path.Combine(top, below)).FullName);
+            }
+            finally
+            {
+                Directory.Delete(top, true);
+            }
+        }
     }
 }
