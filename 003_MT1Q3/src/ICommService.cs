@@ -18,10 +18,7 @@ namespace MT1Q3
         string RI { get; set; }                 // Description of what is being parsed ie. Name
         [DataMember]
         EndpointAddress address { get; set; }   // Reply address for sender - destination address
-        /// <summary>
-        /// This property has no DataMember attribute, so it is not carried in the serialized
-        /// message.
-        /// </summary>
+        [DataMember]
         string MessageBodyXML { get; set; } // Contents of the message - will need .NET XML parser to interpret bodies      
 
         public Message()    //Default Constructor

@@ -10,9 +10,11 @@ namespace MT1Q3
             // project folder.
             System.IO.StreamReader reader = new System.IO.StreamReader("../../ICommService.cs");
             string readFiles = reader.ReadToEnd();
+            reader.Close();
             Console.Write("\n{0}\n", readFiles);
             reader = new System.IO.StreamReader("../../MessageBody.xml");
             readFiles = reader.ReadToEnd();
+            reader.Close();
             Console.Write("\n{0}\n\n", readFiles);
         }
     }
