@@ -28,35 +28,35 @@ namespace MT1Q2
         {
            add
            {
-              PubEvent p = _pubEvent;
-              PubEvent p2;
+              PubEvent current = _pubEvent;
+              PubEvent snapshot;
               // A new list is built from a snapshot and published only if nobody changed the field
               // meanwhile; otherwise the loop retries with the fresher value, so concurrent adds
               // are never lost.
               do  // add guard against thread switch
               {
-                  p2 = p;
+                  snapshot = current;
                   // Combining with a null snapshot yields just the new handler, so the first
                   // subscriber needs no special case.
-                  PubEvent p3 = (PubEvent)System.Delegate.Combine(p2, value);
-                  // CompareExchange stores p3 only if _pubEvent still equals p2, and it returns
-                  // the value it found, so p differs from p2 exactly when another thread changed
-                  // the list first.
-                  p = Interlocked.CompareExchange<PubEvent>(ref _pubEvent, p3, p2);
-              } while (p != p2);
+                  PubEvent updated = (PubEvent)System.Delegate.Combine(snapshot, value);
+                  // CompareExchange stores updated only if _pubEvent still equals snapshot, and it
+                  // returns the value it found, so current differs from snapshot exactly when another
+                  // thread changed the list first.
+                  current = Interlocked.CompareExchange<PubEvent>(ref _pubEvent, updated, snapshot);
+              } while (current != snapshot);
            }
            remove
            {
-              PubEvent p = _pubEvent;
-              PubEvent p2;
+              PubEvent current = _pubEvent;
+              PubEvent snapshot;
               do  // add guard against thread switch
               {
-                  p2 = p;
+                  snapshot = current;
                   // Removing a handler that is not in the list returns the list unchanged, and
                   // removing the last one yields null.
-                  PubEvent p3 = (PubEvent)System.Delegate.Remove(p2, value);
-                  p = Interlocked.CompareExchange<PubEvent>(ref _pubEvent, p3, p2);
-              } while (p != p2);
+                  PubEvent updated = (PubEvent)System.Delegate.Remove(snapshot, value);
+                  current = Interlocked.CompareExchange<PubEvent>(ref _pubEvent, updated, snapshot);
+              } while (current != snapshot);
            }
         }
 
