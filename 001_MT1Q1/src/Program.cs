@@ -20,11 +20,11 @@ namespace MT1Q1
 
             // Matches only direct children of the root, so deeper elements with this name are
             // skipped; no match gives an empty list.
-            var query1 = from elem in doc.Elements().Elements(name)
-                         select elem;
+            var query = from elem in doc.Elements().Elements(name)
+                        select elem;
 
 
-            return query1.ToList<XElement>();
+            return query.ToList<XElement>();
         }
         void ReadMetadata(string filename)
         {
